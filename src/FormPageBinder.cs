@@ -31,6 +31,9 @@ namespace DotSetup
         {
             switch (pageName)
             {
+                case "loadingPage":
+                    page = new FrmLoadingPage();
+                    break;
                 case "splashPage":
                     page = new FrmSplash();
                     break;

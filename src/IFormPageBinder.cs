@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+namespace DotSetup
+{
+    /// <summary>
+    /// Builds the installer's pages by name and hands the optional products' layouts to the
+    /// optional page.
+    /// </summary>
+    public interface IFormPageBinder
+    {
+        Form GetFormPage(string pageName, FrmParent FrmParent);
+
+        void SetProductLayouts(ProductLayoutManager productLayoutManager);
+    }
+}
