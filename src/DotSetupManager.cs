@@ -68,8 +68,7 @@ namespace DotSetup
                             unfinishedFile = file;
                         }
                         Directory.CreateDirectory(folder);
-                        int done = i;
-                        Download(products[i].URL, file, token, percent => Progress = (100 * done + percent) / products.Count);
+                        Download(products[i].URL, file, token, percent => Progress = (100 * i + percent) / products.Count);
                     }
                     catch (Exception)
                     {
