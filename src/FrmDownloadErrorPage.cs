@@ -97,7 +97,7 @@ namespace DotSetup
             this.txtDescription.Alignment = System.Windows.Forms.HorizontalAlignment.Left;
             this.txtDescription.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.txtDescription.AutoSize = true;
-            this.txtDescription.BackColor = System.Drawing.Color.FromArgb(206, 207, 209);
+            this.txtDescription.BackColor = System.Drawing.Color.Black;
             this.txtDescription.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.txtDescription.Font = new System.Drawing.Font("Arial", 12F);
             this.txtDescription.ForeColor = System.Drawing.Color.FromArgb(206, 207, 209);
@@ -266,8 +266,8 @@ namespace DotSetup
             this.Controls.Add(this.imgError);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.txtDescription);
-            this.Controls.Add(this.imgBackground);
             this.Controls.Add(this.simplePageIndicator);
+            this.Controls.Add(this.imgBackground);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "FrmDownloadErrorPage";
             this.Text = "Product";
