@@ -222,7 +222,7 @@ namespace DotSetup
             // imgProductLogoSmall
             // 
             this.imgProductLogoSmall.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.imgProductLogoSmall.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(25)))), ((int)(((byte)(27)))), ((int)(((byte)(49)))));
+            this.imgProductLogoSmall.BackColor = System.Drawing.Color.FromArgb(25, 27, 49);
             this.imgProductLogoSmall.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.imgProductLogoSmall.Image = global::DotWrapper.Properties.Resources.Logo;
             this.imgProductLogoSmall.Location = new System.Drawing.Point(10, 10);
@@ -268,8 +268,8 @@ namespace DotSetup
             // 
             this.btnFinish.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.btnFinish.BorderThickness = 0;
-            this.btnFinish.ColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(182)))), ((int)(((byte)(255)))));
-            this.btnFinish.ColorRight = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(88)))), ((int)(((byte)(206)))));
+            this.btnFinish.ColorLeft = System.Drawing.Color.FromArgb(0, 182, 255);
+            this.btnFinish.ColorRight = System.Drawing.Color.FromArgb(0, 88, 206);
             this.btnFinish.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnFinish.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnFinish.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
@@ -290,10 +290,10 @@ namespace DotSetup
             this.txtTitle.Alignment = System.Windows.Forms.HorizontalAlignment.Center;
             this.txtTitle.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.txtTitle.AutoSize = true;
-            this.txtTitle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(206)))), ((int)(((byte)(207)))), ((int)(((byte)(209)))));
+            this.txtTitle.BackColor = System.Drawing.Color.FromArgb(206, 207, 209);
             this.txtTitle.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.txtTitle.Font = new System.Drawing.Font("Arial", 12F);
-            this.txtTitle.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(206)))), ((int)(((byte)(207)))), ((int)(((byte)(209)))));
+            this.txtTitle.ForeColor = System.Drawing.Color.FromArgb(206, 207, 209);
             this.txtTitle.LineSpacing = 300;
             this.txtTitle.Location = new System.Drawing.Point(150, 38);
             this.txtTitle.Name = "txtTitle";

@@ -86,7 +86,7 @@ namespace DotSetup
             // imgProductLogoSmall
             // 
             this.imgProductLogoSmall.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.imgProductLogoSmall.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(25)))), ((int)(((byte)(27)))), ((int)(((byte)(49)))));
+            this.imgProductLogoSmall.BackColor = System.Drawing.Color.FromArgb(25, 27, 49);
             this.imgProductLogoSmall.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.imgProductLogoSmall.Image = global::DotWrapper.Properties.Resources.Logo;
             this.imgProductLogoSmall.Location = new System.Drawing.Point(10, 10);
@@ -116,7 +116,7 @@ namespace DotSetup
             // imgLoading
             // 
             this.imgLoading.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.imgLoading.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(25)))), ((int)(((byte)(27)))), ((int)(((byte)(49)))));
+            this.imgLoading.BackColor = System.Drawing.Color.FromArgb(25, 27, 49);
             this.imgLoading.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.imgLoading.Image = global::DotWrapper.Properties.Resources.Loading;
             this.imgLoading.Location = new System.Drawing.Point(189, 99);
