@@ -59,7 +59,7 @@ namespace DotSetup
             // Lookup order is Program Files, then %ProgramFiles(x86)%, then the chosen install
             // folder. Where the x86 variable is undefined it stays unexpanded and that path never
             // exists. A rooted TARGET_PATH makes Path.Combine return it unchanged.
-            string folderPF = KnownFolders.GetPath(KnownFolder.ProgramFiles).ToString();
+            string folderPF = KnownFolders.GetPath(KnownFolder.ProgramFiles);
             string folderPF86 = Environment.ExpandEnvironmentVariables("%ProgramFiles(x86)%");
 
             string target = Path.Combine(folderPF, ConfigParser.GetConfig().GetStringValue("//Config/TARGET_PATH", ""));
@@ -123,12 +123,7 @@ namespace DotSetup
             {
                 // A new Thread is foreground by default, so the process stays alive until the
                 // lookup and launch finish, even after the parent closes below.
-                var t = new Thread(() =>
-                {
-                    RunAppPostInstall();
-                    return;
-                });
-                t.Start();
+                new Thread(RunAppPostInstall).Start();
             }
 
             DotWrapper.Program.FrmParent.Close();
