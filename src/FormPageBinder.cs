@@ -27,7 +27,7 @@ namespace DotSetup
         /// An unmatched name leaves page unchanged, so this returns the last page built, or null if
         /// none has been built yet.
         /// </summary>
-        public Form GetFormPage(string pageName, FrmParent FrmParent)
+        public Form GetFormPage(string pageName, FrmParent frmParent)
         {
             switch (pageName)
             {

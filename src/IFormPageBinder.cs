@@ -8,7 +8,7 @@ namespace DotSetup
     /// </summary>
     public interface IFormPageBinder
     {
-        Form GetFormPage(string pageName, FrmParent FrmParent);
+        Form GetFormPage(string pageName, FrmParent frmParent);
 
         void SetProductLayouts(ProductLayoutManager productLayoutManager);
     }
